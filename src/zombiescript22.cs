@@ -1,0 +1,64 @@
+using UnityEngine;
+
+public class zombiescript22 : MonoBehaviour {
+ public zbox2 zbx;
+ public levelcheck ln;
+ public int count = 0;
+ public int DEATHcount = 0;
+ public float timeleft = 0;
+ public GameObject zombie;
+ public GameObject weak;
+ public GameObject good;
+
+ private Animator anim;
+ private int attackHash = Animator.StringToHash("attack");
+ private int hitHash = Animator.StringToHash("hit");
+ private int deadHash = Animator.StringToHash("dead");
+ private int knockoutHash = Animator.StringToHash("knockout");
+
+ void Start () {
+     anim = GetComponent<Animator>();
+ }
+
+ void Update () {
+ GameObject A = GameObject.FindWithTag("zombox2");
+ if(A != null) {zbx = A.GetComponent<zbox2>();}
+
+ GameObject B = GameObject.FindWithTag("lc");
+ if(B != null) {ln = B.GetComponent<levelcheck>();}
+
+ timeleft -= Time.deltaTime;
+ // Reached only after a kill sets timeleft: from 5 it hides about 3 s later.
+ if (timeleft < 2f && timeleft > 1f) {zombie.SetActive (false);}
+ }
+
+ void OnTriggerEnter(Collider other) {
+ if (other.tag == "boxerbase") {anim.SetTrigger(attackHash);
+   Shader.WarmupAllShaders ();
+   }
+ if (other.tag == "leftfist") {deathcheck();}
+ if (other.tag == "lfastfist") {deathcheck();}
+ if (other.tag == "rightfist") {deathcheck();}
+ if (other.tag == "rfastfist") {deathcheck();}
+ if (other.tag == "pushwave") {deathcheck();}
+
+ // 2 plus deathcheck's 1 reaches 3, so one maxfist kills; the calls after it ignore DEATHcount.
+ if (other.tag == "maxfist") {count += 2; deathcheck(); zbx.death(); good.SetActive (true); weak.SetActive (false);ln.slayed(); }
+ if (other.tag == "mightywave") {DEATHcount++; if(DEATHcount == 1){count += 2; zbx.death();ln.slayed(); anim.SetTrigger(deadHash); timeleft = 5f; ln.deathcheck();}}
+ // 8 instead of 5 keeps a knocked-out body about 3 s longer.
+ if (other.tag == "uppercut") {DEATHcount++; if(DEATHcount == 1){anim.SetTrigger(knockoutHash); zbx.smash(); timeleft = 8f; ln.deathcheck();}}
+ if (other.tag == "uppercutleft") {DEATHcount++; if(DEATHcount == 1){anim.SetTrigger(knockoutHash); zbx.smash(); timeleft = 8f; ln.deathcheck();}}
+ }
+
+ /// <summary>
+ /// Counts 1 and 2 play the hit animation; the third hit kills.
+ /// </summary>
+ public void deathcheck () {
+ count += 1;
+ if (count < 3) {anim.SetTrigger(hitHash); 
+   Shader.WarmupAllShaders ();
+   weak.SetActive (true);}
+ // DEATHcount is shared by every kill path; only the first to reach 1 reports the kill.
+ if (count > 2) {DEATHcount++; if(DEATHcount == 1){anim.SetTrigger(deadHash); Shader.WarmupAllShaders (); timeleft = 5f; ln.deathcheck();}}
+ }
+}
