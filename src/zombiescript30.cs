@@ -1,11 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 using TMPro;
-using UnityEngine.SceneManagement;
-using UnityEngine.Analytics;
 using UnityEngine.Purchasing;
-using com.adjust.sdk;
-using UnityEngine.Advertisements;
  
 /// <summary>
 /// One zombie in a wave: counts hits, picks an animation trigger per collider tag and reports to

@@ -1,11 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 using TMPro;
-using UnityEngine.SceneManagement;
-using UnityEngine.Analytics;
 using UnityEngine.Purchasing;
-using com.adjust.sdk;
-using UnityEngine.Advertisements;
  
 /// <summary>
 /// Later-wave zombie for zbox14: it jumps in, ignores repeat hits for a second, and otherwise
