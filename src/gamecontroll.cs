@@ -1166,12 +1166,12 @@ public class gamecontroll : MonoBehaviour
     }
 
     /// <summary>
-    /// A super knockout is also counted under knockouts. Together with killed(), it raises the
+    /// A super knockout is counted under superknockouts. Together with killed(), it raises the
     /// total by 170000.
     /// </summary>
     public void knockedsuper()
     {
-        knockouts = knockouts + 150000;
+        superknockouts = superknockouts + 150000;
         total = total + 150000;
         killed();
 
@@ -1216,7 +1216,7 @@ public class gamecontroll : MonoBehaviour
         warriortypecount = 0;
         zombiekills = 0;
         zkill = 0;
-        zombiekills = 0;
+        superknockouts = 0;
         knockouts = 0;
         punches = 0;
         bonus = 0;

@@ -149,8 +149,7 @@ public class levelbox3 : MonoBehaviour
         }
         if (other.tag == "time")
         {
-            // Adds to the local timer, while levelnew.addtime sets its own timer to 10 rather than
-            // adding.
+            // Adds 10 s to the local timer and to levelnew's.
             timeleft += 10.0f;
             ln.addtime();
             zpk.coffinstop();

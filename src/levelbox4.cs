@@ -153,7 +153,7 @@ public class levelbox4 : MonoBehaviour
         }
         if (other.tag == "time")
         {
-            // The local timer gains 10 seconds, while levelnew's timer is set to 10 outright.
+            // The local timer gains 10 seconds, and so does levelnew's.
             timeleft += 10.0f;
             ln.addtime();
             zpk.coffinstop();

@@ -146,7 +146,7 @@ public class levelbox5 : MonoBehaviour
         }
         if (other.tag == "time")
         {
-            // Adds 10 locally, but levelnew.addtime sets its timer to 10.
+            // Adds 10 locally, and levelnew.addtime adds 10 to its timer.
             timeleft += 10.0f;
             ln.addtime();
             zpk.coffinstop();

@@ -150,7 +150,7 @@ public class levelbox6 : MonoBehaviour
         }
         if (other.tag == "time")
         {
-            // Extends this timer by 10 while levelnew's own timer is set to 10.
+            // Extends this timer by 10, and levelnew's own timer too.
             timeleft += 10.0f;
             ln.addtime();
             zpk.coffinstop();

@@ -292,7 +292,7 @@ public class levelnew : MonoBehaviour
     }
     public void addtime()
     {
-        timeleft = 10f;
+        timeleft += 10f;
     }
     public void wintime()
     {

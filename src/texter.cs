@@ -48,9 +48,9 @@ public class texter : MonoBehaviour
 		// blank, and from 2 to 0 seconds the live count shows. Numbers under 10 get a leading
 		// zero, so 7 shows as "07".
 		if(ontime2 > 3f){
-			if(slaycount < 10){
+			if(slaycount2 < 10){
 			slayText2.text = "0" + slaycount2;}
-			if(slaycount > 9){
+			if(slaycount2 > 9){
 			slayText2.text = string.Empty + slaycount2;}
 		}
 		if(ontime2 > 2f && ontime2 <= 3f){

@@ -250,7 +250,7 @@ public class zombiescript : MonoBehaviour {
 							knockouter2();
 						}
 						// Adding 20 puts strikecount at or past the death threshold, so
-						// strikecheck clears the health bar and records the kill.
+						// strikecheck clears the health bar; the knockouter has recorded the kill.
 						strikecount = strikecount + 20;
 						strikecheck();
 					}
@@ -611,9 +611,8 @@ public class zombiescript : MonoBehaviour {
 			gct.knockedsuper ();
 			lv1.deadzombie();
 		}
-		// The kill is reported first and marked afterwards. zombiesmashed has already set
-		// completedeadcount, so this report never happens here; instead, strikecheck does it after
-		// the +20.
+		// The kill is reported first and marked afterwards, so strikecheck does not report it again
+		// after the +20.
 		completedeadcount = 1;
 	}
 	
@@ -852,7 +851,6 @@ public class zombiescript : MonoBehaviour {
 		if (zombienumber == 20){
 			zbx20.smash2 ();
 		}
-		completedeadcount = 1;
 	}
 
 	public void zombiefallback(){
