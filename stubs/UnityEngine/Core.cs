@@ -1,5 +1,5 @@
 // Stand-in for the Unity engine's small value and service classes that the scripts call: Vector3,
-// Quaternion, Time, Random, Input, KeyCode, Shader, Debug, and the Animator, which records the
+// Quaternion, Time, Random, Input, KeyCode, Shader, and the Animator, which records the
 // triggers set, by name (nothing animates here).
 using System.Collections.Generic;
 
@@ -46,11 +46,6 @@ namespace UnityEngine
         public static void WarmupAllShaders() { }
     }
 
-    public static class Debug
-    {
-        public static void Log(object message) { System.Console.WriteLine(message); }
-    }
-
     public class Animator : Behaviour
     {
         static readonly Dictionary<int, string> names = new Dictionary<int, string>();
@@ -73,9 +68,9 @@ namespace UnityEngine
             triggers.Add(name ?? id.ToString());
         }
 
-        internal override Component CloneFor(GameObject owner)
+        internal override Component CloneFor()
         {
-            Animator copy = (Animator)base.CloneFor(owner);
+            Animator copy = (Animator)base.CloneFor();
             copy.triggers = new List<string>();
             return copy;
         }

@@ -26,23 +26,19 @@ namespace UnityEngine
         public static void Destroy(Object obj) { Engine.Destroy(obj, 0f); }
         public static void Destroy(Object obj, float t) { Engine.Destroy(obj, t); }
 
-        public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
+        /// <summary>A new active object with the original's tag and a copy of each of its components.</summary>
+        public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
         {
-            GameObject source = original as GameObject;
-            if (source == null) source = ((Component)(Object)original).gameObject;
+            GameObject source = (GameObject)original;
             GameObject copy = new GameObject(source.name + "(Clone)");
             copy.tag = source.tag;
             copy.activeSelf = false;
             copy.transform.position = position;
             copy.transform.rotation = rotation;
             foreach (Component c in source.components)
-            {
-                if (c is Transform) continue;
-                copy.Attach(c.CloneFor(copy));
-            }
+                if (!(c is Transform)) copy.Attach(c.CloneFor());
             copy.SetActive(true);
-            if (original is GameObject) return (T)(Object)copy;
-            return (T)(Object)copy.GetComponent(original.GetType());
+            return copy;
         }
     }
 
@@ -52,8 +48,6 @@ namespace UnityEngine
         public bool activeSelf { get; internal set; } = true;
         public Transform transform { get; }
         internal readonly List<Component> components = new List<Component>();
-
-        public GameObject() : this("New Game Object") { }
 
         public GameObject(string name)
         {
@@ -127,7 +121,7 @@ namespace UnityEngine
         public Component GetComponent(string type) { return gameObject.GetComponent(type); }
 
         // A copy for Instantiate: field values copied, as Unity does; it wakes and starts anew.
-        internal virtual Component CloneFor(GameObject owner)
+        internal virtual Component CloneFor()
         {
             Component c = (Component)MemberwiseClone();
             c.awoken = false;
