@@ -49,7 +49,10 @@ namespace play
                 else Refuse("unknown command: " + line.Trim());
             }
             catch (Refused) { }
-            catch (FormatException) { Refuse("not a value: " + line.Trim()); }
+            catch (Exception e) when (e is FormatException || e is InvalidCastException || e is OverflowException)
+            {
+                Refuse("not a value: " + line.Trim());
+            }
         }
 
         class Refused : Exception { }
