@@ -167,7 +167,7 @@ namespace play
         public void Show(string name)
         {
             GameObject go = Object(name);
-            output.WriteLine(name + ": " + (go.activeSelf ? "on" : "off"));
+            output.WriteLine(name + ": " + (go == null ? "destroyed" : go.activeSelf ? "on" : "off"));
             foreach (Component c in go.GetComponents())
             {
                 if (c is Transform) continue;
