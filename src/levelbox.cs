@@ -129,6 +129,7 @@ public class levelbox : MonoBehaviour
 		if (other.tag == "time") {
 			
 			timeleft += 10f;
+			ln.addtime();
 			zpk.coffinstop();
 		}
 		
