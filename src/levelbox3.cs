@@ -54,6 +54,7 @@ public class levelbox3 : MonoBehaviour
             if (zombiespawncount == 1)
             {
                 Instantiate(zombiepack, zombiespawn.position, zombiespawn.rotation);
+                ln.zombieleftstart();
             }
         }
         if (timeoncount == 0)

@@ -52,6 +52,7 @@ public class levelbox4 : MonoBehaviour
             if (zombiespawncount == 1)
             {
                 Instantiate(zombiepack, zombiespawn.position, zombiespawn.rotation);
+                ln.zombieleftstart();
             }
         }
         if (timeoncount == 0)

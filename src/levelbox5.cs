@@ -49,6 +49,7 @@ public class levelbox5 : MonoBehaviour
             if (zombiespawncount == 1)
             {
                 Instantiate(zombiepack, zombiespawn.position, zombiespawn.rotation);
+                ln.zombieleftstart();
             }
         }
         if (timeoncount == 0)

@@ -50,6 +50,7 @@ public class levelbox6 : MonoBehaviour
             if (zombiespawncount == 1)
             {
                 Instantiate(zombiepack, zombiespawn.position, zombiespawn.rotation);
+                ln.zombieleftstart();
             }
         }
         if (timeoncount == 0)
