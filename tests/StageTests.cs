@@ -147,4 +147,29 @@ link lc.levelbox2 lb2";
         h.Then("wait 5");
         Assert.True(h.On("lc.performancescreen"));
     }
+
+    [Fact]
+    public void TheSingleLevelOfLevelnew2SpawnsThreeWavesAndWinsOnSixKills()
+    {
+        var h = Play.Run(@"add lc levelcheck tag lc
+add sb buttonsspecials tag sbutton
+add bx playerboxer tag boxer
+add blr boxerleftright tag boxerlr
+add zp zombiepack tag zpack
+add l2 levelnew2
+wait 2.8");
+        Assert.True(h.On("l2.FIGHT"));
+        h.Then("wait 3.6");
+        Assert.True(h.On("zp.z1") && h.On("zp.z2"));
+        h.Then("wait 1.6");
+        Assert.Equal("11", h.Get<levelnew2>("l2").time1Text.text);
+        h.Then("tap l2.deathcheck\ntap l2.deathcheck\ntap l2.deathcheck\ntap l2.deathcheck\ntap l2.deathcheck");
+        Assert.False(h.On("l2.missioncomp"));
+        h.Then("tap l2.deathcheck");
+        Assert.True(h.On("l2.missioncomp") && h.On("l2.bonus30"));
+        Assert.Equal(30, h.Get<levelcheck>("lc").money);
+        h.Then("wait 5.1");
+        Assert.Null(GameObject.FindWithTag("zpack"));
+        Assert.True(h.On("l2.restartbutton"));
+    }
 }
