@@ -31,6 +31,9 @@ set l1.levelcount 1";
 
     static shop Shop(Host h) { return h.Get<shop>("gc"); }
 
+    // A level's end destroys the boxer and its mover; a next level's intro would bring new ones.
+    static string Boxer(int i) { return $"add bx{i} playerboxer tag boxer\nadd lr{i} boxerleftright tag boxerlr\nwait 0.02\n"; }
+
     [Fact]
     public void ClassicLevelSpawnsOnTheClockAndMovesOnAfterFiveKills()
     {
@@ -107,7 +110,7 @@ set l1.levelcount 1";
         var l1 = h.Get<level1>("l1");
         foreach (var (level, quota) in new[] { (1, 5), (2, 6), (3, 10), (4, 12), (5, 14), (6, 17) })
         {
-            h.Then($"set l1.levelcount {level}\nset l1.zombiecount {quota - 2}\nset l1.missioncount 0\ntap l1.deadzombie");
+            h.Then(Boxer(level) + $"set l1.levelcount {level}\nset l1.zombiecount {quota - 2}\nset l1.missioncount 0\ntap l1.deadzombie");
             Assert.Equal((level, 0), (level, l1.missioncount));
             Assert.False(h.On("l1.champ"));
             h.Then("tap l1.deadzombie");
@@ -125,10 +128,11 @@ set l1.levelcount 1";
         var l1 = h.Get<level1>("l1");
         int money = 0;
         // time left at the last kill, and the bonus on top of the 200 for the level
+        int i = 0;
         foreach (var (level, left, bonus) in new[] { (1, "45.01", 100), (1, "45", 50), (1, "40.01", 50), (1, "40", 20),
             (1, "30.01", 20), (1, "30", 0), (2, "50", 0) })
         {
-            h.Then($"set l1.levelcount {level}\nset l1.zombiecount {(level == 1 ? 4 : 5)}\nset l1.timeleft {left}\ntap l1.deadzombie");
+            h.Then(Boxer(i++) + $"set l1.levelcount {level}\nset l1.zombiecount {(level == 1 ? 4 : 5)}\nset l1.timeleft {left}\ntap l1.deadzombie");
             money += 200 + bonus;
             Assert.Equal((left, money), (left, Shop(h).money));
         }

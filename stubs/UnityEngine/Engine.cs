@@ -1,7 +1,7 @@
 // Stand-in for the Unity engine's player loop: the one frame loop that play and the tests drive.
 // Awake when a component meets an active object, Start once before its first Update, Update on
-// the scripts of active objects, timed and end-of-frame Destroy; messages are found by name, and
-// an exception in one script's message is reported and the frame goes on.
+// the scripts of active objects, timed and end-of-frame Destroy with OnDestroy; messages are found
+// by name, and an exception in one script's message is reported and the frame goes on.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -90,15 +90,19 @@ namespace UnityEngine
 
         static void Remove(Object obj)
         {
-            obj.destroyed = true;
+            if (obj.destroyed) return;
             GameObject go = obj as GameObject;
-            if (go != null)
+            Component comp = obj as Component;
+            // As in Unity, a script that woke gets OnDestroy while it can still reach its object.
+            foreach (Component c in (object)go != null ? go.components.ToArray() : new[] { comp })
+                if (c.awoken && !c.destroyed) Send(c, "OnDestroy");
+            obj.destroyed = true;
+            if ((object)go != null)
             {
                 objects.Remove(go);
                 foreach (Component c in go.components) c.destroyed = true;
             }
-            Component comp = obj as Component;
-            if (comp != null) comp.gameObject.components.Remove(comp);
+            if ((object)comp != null) comp.owner.components.Remove(comp);
         }
 
         internal static void Awake(Component c)

@@ -77,7 +77,7 @@ namespace UnityEngine
 
         internal void Attach(Component c)
         {
-            c.gameObject = this;
+            c.owner = this;
             c.name = name;
             components.Add(c);
             if (activeSelf) Engine.Awake(c);
@@ -112,7 +112,12 @@ namespace UnityEngine
 
     public class Component : Object
     {
-        public GameObject gameObject { get; internal set; }
+        internal GameObject owner;
+        // As in Unity, a destroyed component's object can no longer be reached.
+        public GameObject gameObject
+        {
+            get { if (destroyed) throw new MissingReferenceException("The " + GetType().Name + " has been destroyed"); return owner; }
+        }
         public Transform transform { get { return gameObject.transform; } }
         public string tag { get { return gameObject.tag; } set { gameObject.tag = value; } }
         internal bool awoken, started;
@@ -142,4 +147,9 @@ namespace UnityEngine
     public class MonoBehaviour : Behaviour { }
 
     public class Collider : Component { }
+
+    public class MissingReferenceException : Exception
+    {
+        public MissingReferenceException(string message) : base(message) { }
+    }
 }
