@@ -578,19 +578,20 @@ public class level1 : MonoBehaviour
 		//---LEVEL END---
 		levelendtime -=Time.deltaTime;
 		// levelfin sets levelendtime to 10: at about 4 s the pack is removed, at about 1 s the
-		// next level starts; levelendcount is cleared between so each step fires once.
-		if (levelendtime<4 && levelendtime>3.9f) {
+		// next level starts; levelendcount is cleared between so each step fires once. The bands
+		// meet, so a long frame cannot skip one.
+		if (levelendtime<4 && levelendtime>3) {
 			levelendcount+=1;
 			if (levelendcount==1) {
 				zsw.pbaroff();
 				zpk.selfdestruct();
 			}
 		}
-		if (levelendtime<3 && levelendtime>2.9f) {
+		if (levelendtime<3 && levelendtime>1.1f) {
 			levelendcount=0;
 		}
 		
-		if (levelendtime>1f && levelendtime<1.1f) {
+		if (levelendtime>0 && levelendtime<1.1f) {
 			levelendcount+=1;
 			if (levelendcount==1) {
 				newlevel();
@@ -651,6 +652,7 @@ public class level1 : MonoBehaviour
 		gameovercount2 = 0;
 		count = 0;
 		countb = 0;
+		jabcount = 0;
 		missioncount = 0;
 		zombiecount = 0;
 		toh.restart();
@@ -789,6 +791,7 @@ public class level1 : MonoBehaviour
 					Instantiate (zombiepack1,zombiespawn.position,zombiespawn.rotation);
 			count=0;
 			countb = 0;
+			jabcount = 0;
 			shp.whatlevel();
 			
 			

@@ -65,9 +65,22 @@ set l1.levelcount 1";
         h.Then("wait 6.5");
         Assert.Equal(2, l1.levelcount);
         Assert.True(h.On("gc.selectscreen"));
+        Assert.False(h.On("l1.buttonlpunch") || h.On("l1.buttonlpunch2"));
+        Assert.Equal(0, l1.specialon);
         Assert.Equal("zpT(Clone)", GameObject.FindWithTag("zpack").name);
         h.Then("wait 3");
         Assert.Equal("LEVEL 2", h.Get<leveltext>("lt").levText2.text);
+    }
+
+    [Fact]
+    public void FramesOfAFifthOfASecondStillRunEveryLevelEndStep()
+    {
+        var h = Level("wait 0.7\ntap l1.levelfin");
+        for (int i = 0; i < 60; i++) Engine.Frame(0.17f);
+        Assert.Empty(Engine.errors);
+        Assert.Equal(2, h.Get<level1>("l1").levelcount);
+        Assert.True(h.scene["zp"] == null);
+        Assert.Equal("zpT(Clone)", GameObject.FindWithTag("zpack").name);
     }
 
     [Fact]
