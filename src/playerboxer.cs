@@ -111,9 +111,9 @@ public class playerboxer : MonoBehaviour
 		}
 
 
-		// This 0.1 second band returns to normal punches after a fire punch; frames over 0.1 s can
-		// skip it and leave powertypecount at 1.
-		if (firepunchtime < 0 && firepunchtime > -0.1f) {
+		// The frame in which firepunchtime passes zero, however long, returns to normal punches
+		// after a fire punch.
+		if (firepunchtime < 0 && firepunchtime + Time.deltaTime >= 0) {
 			powertypecount = 0;
 		}
 

@@ -1,3 +1,4 @@
+using UnityEngine;
 using Xunit;
 
 public class FightTests
@@ -93,10 +94,24 @@ tap boxer.lstrick1");
         Assert.Equal(18, pbr.count);
         Assert.DoesNotContain("dead", h.Triggers("boxer"));
         Assert.False(h.On("l1.gameover"));
-        h.Then("wait 1.05\ntap boxer.rstrick1\nwait 1.05\ntap boxer.rstrick1");
+        h.Then("wait 1.05\ntap boxer.rstrick1");
+        Assert.True(h.On("l1.gameover") && h.On("lc.playerbuttonoffbox"));
+        h.Then("wait 1.05\ntap boxer.rstrick1");
         Assert.Equal(20, pbr.count);
         Assert.Single(h.Triggers("boxer"), "dead");
-        Assert.True(h.On("l1.gameover") && h.On("lc.playerbuttonoffbox"));
+    }
+
+    [Fact]
+    public void AFirePunchIsThrownOnceAndALongFrameStillBringsBackNormalPunches()
+    {
+        var h = Play.Run(Fight + "\nwait 0.1\ntap boxer.firepunch\nwait 0.1");
+        Assert.True(h.On("boxer.firegloves"));
+        h.Then("tap boxer.lpunch\ntap boxer.rpunch");
+        Assert.True(h.On("boxer.powerpunchtrigleft"));
+        for (int i = 0; i < 10; i++) Engine.Frame(0.16f);
+        h.Then("tap boxer.lpunch");
+        Assert.Equal(new[] { "leftjab", "leftjab" }, h.Triggers("boxer"));
+        Assert.False(h.On("boxer.firegloves") || h.On("boxer.powerpunchtrigright"));
     }
 
     [Fact]
