@@ -102,7 +102,7 @@ public class levelbox : MonoBehaviour
 					ln.lastzombie();
 					zpk.dontallow();
 				}
-			if (count==6) {
+			if (count==6 && timeoncount==1) {
 					ln.playerdead();
 					timeoncount=0;
 				}
@@ -117,10 +117,11 @@ public class levelbox : MonoBehaviour
 			restart();
 		}
 			
-		// Touching "just" resets the clock to 10 s and hides the timer text behind "COOL".
+		// Touching "just" resets the clock to 10 s and hides the timer text behind "COOL" until
+		// restart; with the countdown off, the clock no longer ends in a loss.
 		if (other.tag == "just") {
 			timeleft = 10f;
-			timeoncount=0;
+			timeoncount=2;
 			time1Text.text = "COOL"; 
 			zpk.offs();
 			slaybox.SetActive(false);

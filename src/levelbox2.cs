@@ -86,7 +86,7 @@ public class levelbox2 : MonoBehaviour
 		//this part is to test the buzzer and the new waves
 		if (timeleft<0f && timeleft>-1) {
 			// For count 3 both branches run; the later one wins, so the last wave gets 20 s.
-			if (count<5) {
+			if (count<4) {
 					timeleft = 12f;
 					countb = 0;
 					timeoncount=1;
@@ -99,7 +99,7 @@ public class levelbox2 : MonoBehaviour
 					zpk.dontallow();
 				}
 			// Expiry after the final 20 s round (count 4) means the player lost.
-			if (count==4) {
+			if (count==4 && timeoncount==1) {
 				
 					ln.playerdead();
 					timeoncount=0;
@@ -120,7 +120,7 @@ public class levelbox2 : MonoBehaviour
 		if (other.tag == "just") {
 		
 			timeleft = 10f;
-			timeoncount=0;
+			timeoncount=2;
 			time1Text.text = "COOL"; 
 			zpk.offs();
 			

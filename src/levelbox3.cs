@@ -109,7 +109,7 @@ public class levelbox3 : MonoBehaviour
         {
             // Both this test and the next can match; when count is 3 the second block runs after
             // this one and overwrites the 15 second reset with 40.
-            if (count < 5)
+            if (count < 4)
             {
                 timeleft = 15.0f;
                 countb = 0;
@@ -124,7 +124,7 @@ public class levelbox3 : MonoBehaviour
                 zpk.dontallow();
             }
             // A fourth expiry, 40 seconds after the last wave, ends the stage as a loss.
-            if (count == 4)
+            if (count == 4 && timeoncount == 1)
             {
                 ln.playerdead();
                 timeoncount = 0;
@@ -138,12 +138,12 @@ public class levelbox3 : MonoBehaviour
         {
             restart();
         }
-        // "just" marks a stage won: the timer drops to 10 seconds with the countdown text hidden,
-        // so the FIGHT banner window at 4.5 to 4.0 runs again.
+        // "just" marks a stage won: the timer drops to 10 seconds and COOL takes the countdown's
+        // place until restart, so the clock no longer ends in a loss.
         if (other.tag == "just")
         {
             timeleft = 10.0f;
-            timeoncount = 0;
+            timeoncount = 2;
             time1Text.text = "COOL";
             zpk.offs();
             slaybox.SetActive(false);

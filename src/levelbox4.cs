@@ -128,7 +128,7 @@ public class levelbox4 : MonoBehaviour
             }
             // Reached only after the 40 second last-wave timer also runs out, ending the stage as
             // a loss.
-            if (count == 5)
+            if (count == 5 && timeoncount == 1)
             {
                 ln.playerdead();
                 timeoncount = 0;
@@ -142,12 +142,12 @@ public class levelbox4 : MonoBehaviour
         {
             restart();
         }
-        // Win signal: countdown text hidden and timer set to 10, which replays the FIGHT banner
-        // window.
+        // Win signal: COOL in place of the countdown until restart, and timer set to 10, which no
+        // longer ends in a loss.
         if (other.tag == "just")
         {
             timeleft = 10.0f;
-            timeoncount = 0;
+            timeoncount = 2;
             time1Text.text = "COOL";
             zpk.offs();
             slaybox.SetActive(false);

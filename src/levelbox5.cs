@@ -107,7 +107,7 @@ public class levelbox5 : MonoBehaviour
         {
             // With count 3 the following block also runs and its 60 seconds replace the 15 set
             // here.
-            if (count < 5)
+            if (count < 4)
             {
                 timeleft = 15.0f;
                 countb = 0;
@@ -122,7 +122,7 @@ public class levelbox5 : MonoBehaviour
                 zpk.dontallow();
             }
             // A fourth expiry, after the 60 second last wave, reports the player dead.
-            if (count == 4)
+            if (count == 4 && timeoncount == 1)
             {
                 ln.playerdead();
                 timeoncount = 0;
@@ -136,11 +136,11 @@ public class levelbox5 : MonoBehaviour
         {
             restart();
         }
-        // Stage won: timer to 10 with no countdown text, so the FIGHT banner shows again.
+        // Stage won: timer to 10 with COOL in place of the countdown, so no loss follows.
         if (other.tag == "just")
         {
             timeleft = 10.0f;
-            timeoncount = 0;
+            timeoncount = 2;
             time1Text.text = "COOL";
             zpk.offs();
             slaybox.SetActive(false);

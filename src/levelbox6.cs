@@ -110,7 +110,7 @@ public class levelbox6 : MonoBehaviour
         if (timeleft < 0.0f && timeleft > -1.0f)
         {
             // On count 3 the next block runs too, so the 60 second last-wave timer wins over 15.
-            if (count < 5)
+            if (count < 4)
             {
                 timeleft = 15.0f;
                 countb = 0;
@@ -125,7 +125,7 @@ public class levelbox6 : MonoBehaviour
                 zpk.dontallow();
             }
             // Count reaches 4 only when the last-wave timer expires, ending the stage as a loss.
-            if (count == 4)
+            if (count == 4 && timeoncount == 1)
             {
                 ln.playerdead();
                 timeoncount = 0;
@@ -139,12 +139,12 @@ public class levelbox6 : MonoBehaviour
         {
             restart();
         }
-        // Win signal resets the timer to 10 and hides the countdown text, replaying the FIGHT
-        // banner.
+        // Win signal resets the timer to 10 and shows COOL in place of the countdown, so no loss
+        // follows.
         if (other.tag == "just")
         {
             timeleft = 10.0f;
-            timeoncount = 0;
+            timeoncount = 2;
             time1Text.text = "COOL";
             zpk.offs();
             slaybox.SetActive(false);

@@ -54,7 +54,7 @@ public class levelnew : MonoBehaviour
 
         timeleft -= Time.deltaTime;
         // After a stage ends, timeleft serves as a script clock: a win sets it to -9, a loss to
-        // -16, wintime to -27; each one second band fires one step.
+        // -14, wintime to -27; each one second band fires one step.
         if (endcount == 1)
         {
             if (timeleft < -12.0f && timeleft > -13.0f)
@@ -88,7 +88,7 @@ public class levelnew : MonoBehaviour
 
 
             }
-            // Loss path: the menu returns one second after the -16 start.
+            // Loss path: the menu returns one second after the -14 start.
             if (timeleft < -15.0f && timeleft > -16.0f)
             {
                 restart2();
@@ -221,15 +221,15 @@ public class levelnew : MonoBehaviour
     {
         gameover.SetActive(true);
         endcount = 1;
-        timeleft = -16f;
+        timeleft = -14f;
         switchoffbox.SetActive(true);
         finished();
     }
     public void finished()
     {
-        // Setting deathcount to the first quota keeps later kills from hitting a quota again until
-        // restart2 sets it to 0.
-        deathcount = 5;
+        // Setting deathcount one past the last quota (17) keeps later kills from hitting a quota
+        // again until restart2 sets it to 0.
+        deathcount = 18;
         zombText.text = string.Empty;
         countb = 0;
         lvc.buttonsoff();

@@ -141,18 +141,18 @@ public class levelnew2 : MonoBehaviour
 			}
 		}
 
-		// count = 1 keeps the -21 restart branch from firing on this path.
+		// count = 1 keeps the -20 and -21 loss bands from firing on this path.
 		if (timeleft < -14f && timeleft > -15f) {
 			restart2 ();
 			restartbutton.SetActive (true);
 			count = 1;
 		}
 
-		// Reached after playerdead sets -16; the automatic restart below needs count to still be
-		// 0.
+		// Reached after playerdead sets -16; this teardown and the automatic restart below need
+		// count to still be 0.
 		if (timeleft < -20f && timeleft > -21f) {
 			countb++;
-			if (countb == 1) {
+			if (countb == 1 && count == 0) {
 				finished2 ();
 			}
 		}

@@ -53,6 +53,8 @@ link lc.levelbox2 lb2";
         Assert.Equal(60 + 50, lc.money);
         Assert.Equal(5, lc.zombiekills);
         Assert.Equal(2, ln.levelcount);
+        h.Then("tap lc.deathcheck");
+        Assert.Equal((2, 110), (ln.levelcount, lc.money));
         h.Then("touch lb1 just");
         Assert.Equal("COOL", h.Get<levelbox>("lb1").time1Text.text);
         h.Then("wait 3.5");
@@ -128,6 +130,24 @@ link lc.levelbox2 lb2";
         h.Then("wait 6.5");
         Assert.False(h.On("ln.gameover"));
         Assert.False(h.On("lc.levelpack1"));
+        Assert.True(h.On("ln.selectscreen") && h.On("lc.LOCKbutton"));
+        Assert.False(h.On("lc.performancescreen"));
+    }
+
+    [Fact]
+    public void AnUnwonLastWaveEndsInALossButAWonOneNever()
+    {
+        string[] boxes = { "levelbox", "levelbox2", "levelbox3", "levelbox4", "levelbox5", "levelbox6" };
+        int[] last = { 5, 3, 3, 4, 3, 3 };
+        for (int level = 1; level <= 6; level++)
+        {
+            string scene = $"add lc levelcheck tag lc\nadd ln levelnew tag l1\nadd zpT zombiepack tag zpack\noff zpT\n" +
+                $"add lb {boxes[level - 1]}\nlink lb.zombiepack zpT\nwait 0.1\nset lb.count {last[level - 1]}\nset lb.timeoncount 1\n";
+            var lost = Play.Run(scene + "set lb.timeleft 2\nwait 2.5");
+            Assert.True(lost.On("ln.gameover"), boxes[level - 1]);
+            var won = Play.Run(scene + "set lb.timeleft 30\ntouch lb just\nwait 11");
+            Assert.False(won.On("ln.gameover"), boxes[level - 1]);
+        }
     }
 
     [Fact]
@@ -171,5 +191,8 @@ wait 2.8");
         h.Then("wait 5.1");
         Assert.Null(GameObject.FindWithTag("zpack"));
         Assert.True(h.On("l2.restartbutton"));
+        h.Then("wait 8");
+        Assert.True(h.On("l2.restartbutton"));
+        Assert.False(h.On("lc.performancescreen"));
     }
 }
