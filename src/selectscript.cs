@@ -69,10 +69,10 @@ public class selectscript : MonoBehaviour
         leveltext.text = "LEVEL: " + (levels + 1);
     }
     public void shopon(){
-		// Setting the timer back to zero stops the Update window from turning the shop buttons
-		// back on while the shop is open.
+		// count 1 stops the Update window from turning the shop buttons back on while the shop is
+		// open.
 		timeleft = 0f;
-		count = 0;
+		count = 1;
 		goldshopbutton.SetActive(false);
         shopbutton.SetActive(false);
         shopbackbutton.SetActive(true);
@@ -104,7 +104,7 @@ public class selectscript : MonoBehaviour
     public void goldshopon()
     {
         timeleft = 0f;
-        count = 0;
+        count = 1;
         shopbutton.SetActive(false);
         goldshopbutton.SetActive(false);
         goldshopbackbutton.SetActive(true);

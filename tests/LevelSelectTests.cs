@@ -33,6 +33,10 @@ tap lt.lev1");
         Assert.Equal("LEVEL: 2", h.Get<selectscript>("sel").leveltext.text);
         Assert.True(h.On("sel.shopbutton") && h.On("sel.goldshopbutton"));
         Assert.False(h.On("sel.playercont"));
+        h.Then("tap sel.shopon\nwait 1.5");
+        Assert.False(h.On("sel.shopbutton") || h.On("sel.goldshopbutton"));
+        h.Then("tap sel.shopoff\ntap sel.goldshopon\nwait 1.5");
+        Assert.False(h.On("sel.shopbutton") || h.On("sel.goldshopbutton"));
         h.Then("tap lc.levelselected1");
         Assert.True(h.On("lc.levelbox2"));
     }
