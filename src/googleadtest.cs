@@ -31,6 +31,8 @@ public class googleadtest : MonoBehaviour
 
 public class googleadtest2 : MonoBehaviour
 {
+    private BannerView bv;
+
     // Start is called before the first frame update
     void Start()
     {
@@ -46,9 +48,14 @@ public class googleadtest2 : MonoBehaviour
         .AddTestDevice("SIMULATOR")
         .AddTestDevice("YOUR_TEST_DEVICE_ID")
         .Build();
-        // Held only in this local; no field keeps this banner.
-        BannerView bv = new BannerView(AdUnitId, AdSize.SmartBanner, AdPosition.Top);
+        // Stored in a field so OnDestroy can destroy this banner.
+        bv = new BannerView(AdUnitId, AdSize.SmartBanner, AdPosition.Top);
         bv.LoadAd(request);
+    }
+
+    void OnDestroy()
+    {
+        bv.Destroy();
     }
 
     // Update is called once per frame

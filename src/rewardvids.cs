@@ -21,7 +21,7 @@ public class rewardvids : MonoBehaviour {
 		this.rewardBasedVideoAd = RewardBasedVideoAd.Instance;
 
 		// Handlers are attached once in Start to a shared instance, so each rewardvids in the
-		// scene adds its own copy.
+		// scene adds its own copy, and takes it off again in OnDestroy.
 		rewardBasedVideoAd.OnAdRewarded += this.HandleRewardBasedVideoRewarded;
 		rewardBasedVideoAd.OnAdLoaded += this.HandleRewardBasedVideoLoaded;
 		rewardBasedVideoAd.OnAdLeavingApplication += this.HandleRewardBasedVideoLeftApplication;
@@ -30,6 +30,13 @@ public class rewardvids : MonoBehaviour {
 
 	void Update () {
 		
+	}
+
+	void OnDestroy () {
+		rewardBasedVideoAd.OnAdRewarded -= this.HandleRewardBasedVideoRewarded;
+		rewardBasedVideoAd.OnAdLoaded -= this.HandleRewardBasedVideoLoaded;
+		rewardBasedVideoAd.OnAdLeavingApplication -= this.HandleRewardBasedVideoLeftApplication;
+		rewardBasedVideoAd.OnAdStarted -= this.HandleRewardBasedVideoStarted;
 	}
 
 

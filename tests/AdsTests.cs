@@ -27,6 +27,9 @@ public class AdsTests
         Assert.Equal(before + 2, StandInAdsClient.banners);
         h.Then("tap g.adkill");
         Assert.Equal(before + 1, StandInAdsClient.banners);
+        UnityEngine.Object.Destroy(h.scene["g2"]);
+        h.Then("wait 0.02");
+        Assert.Equal(before, StandInAdsClient.banners);
     }
 
     [Fact]
@@ -66,6 +69,11 @@ public class AdsTests
         Assert.Equal(100, h.Get<levelcheck>("lc").money);
         Assert.Equal("GOLD 100", h.Get<levelcheck>("lc").moneyText.text);
         Assert.True(h.On("lc.moneybox"));
+        h.Then("off rv.rewardbox\nadd rv2 rewardvids\nwait 0.1");
+        UnityEngine.Object.Destroy(h.scene["rv"]);
+        h.Then("wait 0.02\ntap rv2.loadrewardad\ntap rv2.showreward");
+        Assert.True(h.On("rv2.rewardbox"));
+        Assert.False(h.On("rv.rewardbox"));
     }
 
     [Fact]
