@@ -20,21 +20,21 @@ public GameObject z5;
 	void Update ()
     {
 	timeleft -= Time.deltaTime;
-		// Each choice appears only if a frame lands in its 0.1 s window; starting at 0, z1 shows
-		// near 1 s and z5 near 3 s.
-		if (timeleft < -1 && timeleft > -1.1f) {
+		// Each choice appears in its own half-second window, and the windows meet, so a long frame
+		// of up to half a second skips none; starting at 0, z1 shows at 1 s and z5 at 3 s.
+		if (timeleft < -1 && timeleft > -1.5f) {
 			z1.SetActive (true);
 		}
-		if (timeleft < -1.5f && timeleft > -1.6f) {
+		if (timeleft < -1.5f && timeleft > -2) {
 			z2.SetActive (true);
 		}
-		if (timeleft < -2 && timeleft > -2.1f) {
+		if (timeleft < -2 && timeleft > -2.5f) {
 			z3.SetActive (true);
 		}
-		if (timeleft < -2.5f && timeleft > -2.6f) {
+		if (timeleft < -2.5f && timeleft > -3) {
 			z4.SetActive (true);
 		}
-		if (timeleft < -3 && timeleft > -3.1f) {
+		if (timeleft < -3 && timeleft > -3.5f) {
 			z5.SetActive (true);
 		}
     }

@@ -79,6 +79,9 @@ wait 0.15");
             h.Then("wait 0.5");
         }
         Assert.Equal(new[] { "coffin" }, h.Triggers("st"));
+        h.Then("add y zombiesgameselect");
+        for (int i = 0; i < 20; i++) UnityEngine.Engine.Frame(0.18f);
+        Assert.All(new[] { "y.z1", "y.z2", "y.z3", "y.z4", "y.z5" }, z => Assert.True(h.On(z), z));
     }
 
     [Fact]
