@@ -689,7 +689,7 @@ public class zombiescript : MonoBehaviour {
 				zsw.weak ();
 				gct.punched ();
 			}
-			if (strikecount >= 20){
+			if (strikecount >= 20 && completedeadcount == 0){
 				anim.SetTrigger (wave2deathHash);
 				// Marked dead before the report, so strikecheck below does not report a second
 				// time.

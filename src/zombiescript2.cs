@@ -41,7 +41,7 @@ public class zombiescript2 : MonoBehaviour {
  if (other.tag == "rfastfist") {deathcheck();}
  if (other.tag == "pushwave") {deathcheck();}
 
- if (other.tag == "maxfist") {count += 2; deathcheck(); zbx.death(); good.SetActive (true); weak.SetActive (false);ln.slayed(); }
+ if (other.tag == "maxfist") {count += 2; deathcheck(); if(DEATHcount == 1){zbx.death(); good.SetActive (true); weak.SetActive (false);ln.slayed();}}
  if (other.tag == "mightywave") {DEATHcount++; if(DEATHcount == 1){count += 2; zbx.death();ln.slayed(); anim.SetTrigger(deadHash); timeleft = 5f; ln.deathcheck();}}
  if (other.tag == "uppercut") {DEATHcount++; if(DEATHcount == 1){anim.SetTrigger(knockoutHash); zbx.smash(); timeleft = 8f; ln.deathcheck();}}
  if (other.tag == "uppercutleft") {DEATHcount++; if(DEATHcount == 1){anim.SetTrigger(knockoutHash); zbx.smash(); timeleft = 8f; ln.deathcheck();}}

@@ -41,8 +41,8 @@ public class zombiescript27 : MonoBehaviour {
  if (other.tag == "rfastfist") {deathcheck();}
  if (other.tag == "pushwave") {deathcheck();}
 
- // 2 plus deathcheck's 1 reaches 3, so one maxfist kills; the calls after it ignore DEATHcount.
- if (other.tag == "maxfist") {count += 2; deathcheck(); zbx.death(); good.SetActive (true); weak.SetActive (false);ln.slayed(); }
+ // 2 plus deathcheck's 1 reaches 3, so one maxfist kills; the calls after it run only on the first kill (DEATHcount 1).
+ if (other.tag == "maxfist") {count += 2; deathcheck(); if(DEATHcount == 1){zbx.death(); good.SetActive (true); weak.SetActive (false);ln.slayed();}}
  if (other.tag == "mightywave") {DEATHcount++; if(DEATHcount == 1){count += 2; zbx.death();ln.slayed(); anim.SetTrigger(deadHash); timeleft = 5f; ln.deathcheck();}}
  // 8 instead of 5 keeps a knocked-out body about 3 s longer.
  if (other.tag == "uppercut") {DEATHcount++; if(DEATHcount == 1){anim.SetTrigger(knockoutHash); zbx.smash(); timeleft = 8f; ln.deathcheck();}}

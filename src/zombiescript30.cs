@@ -102,10 +102,13 @@ public class zombiescript30 : MonoBehaviour {
         {
             count += 2;
             deathcheck();
-            zbx.death();
-            good.SetActive (true);
-            weak.SetActive (false);
-            ln.slayed();
+            if (DEATHcount == 1)
+            {
+                zbx.death();
+                good.SetActive (true);
+                weak.SetActive (false);
+                ln.slayed();
+            }
 
         }
 

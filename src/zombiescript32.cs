@@ -137,12 +137,19 @@ public class zombiescript32 : MonoBehaviour {
         if (other.tag == "maxfist")
         {
             // The +2 lifts count to 3 only if deathcheck accepts the hit. Inside the 1-second
-            // window the hit is ignored, yet count still grows, and good and slayed still run.
+            // window the hit is ignored, yet count still grows; good and slayed run only on the
+            // first kill (DEATHcount 1) by an accepted hit.
             count += 2;
-            deathcheck();
-            good.SetActive (true);
-            weak.SetActive (false);
-            ln.slayed();
+            if (jumptimeleft < 0)
+            {
+                deathcheck();
+                if (DEATHcount == 1)
+                {
+                    good.SetActive (true);
+                    weak.SetActive (false);
+                    ln.slayed();
+                }
+            }
 
         }
 

@@ -110,13 +110,17 @@ Animator anim;
 		}
 
 	if (other.tag == "maxfist") {
-		// Not gated by the cooldown: from 0, +2 plus deathcheck's +1 gives 3 and kills unless the
-		// cooldown blocks it.
+		// Only the +2 is not gated by the cooldown: from 0, +2 plus deathcheck's +1 gives 3 and
+		// kills, and only an accepted hit that is the first kill (DEATHcount 1) slays.
 		count += 2;
+		if (jumptimeleft < 0) {
 			deathcheck ();
-			good.SetActive (true);
-			weak.SetActive (false);
-			ln.slayed ();
+			if (DEATHcount == 1) {
+				good.SetActive (true);
+				weak.SetActive (false);
+				ln.slayed ();
+			}
+		}
 		}
 
 			if (other.tag == "mightywave") {

@@ -128,6 +128,9 @@ touch u uppercutleft");
         Assert.Equal(3, h.Get<levelnew>("l1").deathcount);
         Assert.Equal(3, h.Get<levelcheck>("lc").zombiekills);
         Assert.Equal(1, h.Get<levelcheck>("lc").zombieslays);
+        h.Then("touch m maxfist\ntouch u maxfist");
+        Assert.Equal(new[] { "dead", "knockout" }, h.Triggers("zb"));
+        Assert.Equal(1, h.Get<levelcheck>("lc").zombieslays);
         h.Then("wait 3.1");
         Assert.False(h.On("z"));
     }
@@ -159,6 +162,48 @@ touch u uppercutleft");
         Assert.Equal(4, h.Get<levelnew>("l1").deathcount);
         h.Then("wait 3.1");
         Assert.DoesNotContain(family, n => h.On("z" + n));
+    }
+
+    [Fact]
+    public void WaveZombieMaxfistSlaysOnlyOnTheFirstKillAndNotInTheCooldown()
+    {
+        int[] family = { 22, 30, 31, 37 }, later = { 31, 37 };
+        string scene = Stage;
+        foreach (int n in family)
+            scene += $"\nadd zb{n} zbox{n - 20} tag zombox{n - 20}\nadd z{n} zombiescript{n}";
+        string Touch(int[] ns, string tag) => string.Concat(ns.Select(n => $"\ntouch z{n} {tag}"));
+        var h = Play.Run(scene + "\nwait 0.1" + Touch(family, "rightfist") + Touch(family, "maxfist"));
+        // 22 and 30 die and slay; the maxfist on 31 and 37 falls in the cooldown of the rightfist.
+        Assert.Equal(2, h.Get<levelcheck>("lc").zombieslays);
+        h.Then("wait 1.05" + Touch(family, "maxfist"));
+        Assert.Equal(new[] { "dead" }, h.Triggers("zb22"));
+        Assert.Equal(new[] { "dead" }, h.Triggers("zb30"));
+        Assert.Equal(4, h.Get<levelcheck>("lc").zombieslays);
+        h.Then(Touch(later, "maxfist"));
+        Assert.Equal(4, h.Get<levelcheck>("lc").zombieslays);
+        h.Then("wait 1.05" + Touch(later, "maxfist"));
+        Assert.Equal(4, h.Get<levelcheck>("lc").zombieslays);
+    }
+
+    [Fact]
+    public void WaveTwoZombieGradedLightLeftAndRightInOneFrameIsKilledOnce()
+    {
+        var h = Play.Run(Classic + @"
+add zb11 zbox11 tag zombox11
+add w zombiescript tag zombie
+set w.zombienumber 11
+link w.zombieguy w
+set w.strikecount 14
+wait 0.1
+touch w punchbox
+wait 0.05
+touch w leftfist
+touch w rightfist
+wait 0.2");
+        var gct = h.Get<gamecontroll>("gcont");
+        Assert.Equal(20000, gct.zombiekills);
+        Assert.Equal(1, gct.zkill);
+        Assert.Equal(1, h.Get<level1>("l1").zombiecount);
     }
 
     [Fact]
