@@ -140,8 +140,8 @@ set l1.levelcount 1";
         var h = Level("wait 0.7");
         var l1 = h.Get<level1>("l1");
         int money = 0;
-        // time left at the last kill, and the bonus on top of the 200 for the level
         int i = 0;
+        // time left at the last kill, and the bonus on top of the 200 for the level
         foreach (var (level, left, bonus) in new[] { (1, "45.01", 100), (1, "45", 50), (1, "40.01", 50), (1, "40", 20),
             (1, "30.01", 20), (1, "30", 0), (2, "50", 0) })
         {
