@@ -579,7 +579,7 @@ public class level1 : MonoBehaviour
 		levelendtime -=Time.deltaTime;
 		// levelfin sets levelendtime to 10: at about 4 s the pack is removed, at about 1 s the
 		// next level starts; levelendcount is cleared between so each step fires once. The bands
-		// meet, so a long frame cannot skip one.
+		// meet and are each a second or more wide, so no shorter frame skips one.
 		if (levelendtime<4 && levelendtime>3) {
 			levelendcount+=1;
 			if (levelendcount==1) {
