@@ -114,31 +114,31 @@ public class level1 : MonoBehaviour
 	void Update() {
 		//FINDERS---
 		GameObject zombiescr = GameObject.FindWithTag("zombie");
-		if (zombiescr!=null) { zsc = zombiescr.GetComponent ("zombiescript") as zombiescript; }
+		if (zombiescr!=null) { zsc = zombiescr.GetComponent<zombiescript>(); }
 		GameObject playerbr = GameObject.FindWithTag("boxer");
-		if (playerbr!=null) { pbr = playerbr.GetComponent ("playerboxer") as playerboxer; }
+		if (playerbr!=null) { pbr = playerbr.GetComponent<playerboxer>(); }
 		GameObject boxerlr = GameObject.FindWithTag("boxerlr");
-		if (boxerlr!=null) { blr = boxerlr.GetComponent ("boxerleftright") as boxerleftright; }
+		if (boxerlr!=null) { blr = boxerlr.GetComponent<boxerleftright>(); }
 		GameObject timemain = GameObject.FindWithTag("time");
-		if (timemain!=null) { toh = timemain.GetComponent ("timeandotherthings") as timeandotherthings; }
+		if (timemain!=null) { toh = timemain.GetComponent<timeandotherthings>(); }
 		GameObject levtextmain = GameObject.FindWithTag("levtext");
-		if (levtextmain!=null) { lvt = levtextmain.GetComponent ("leveltext") as leveltext; }
+		if (levtextmain!=null) { lvt = levtextmain.GetComponent<leveltext>(); }
 		GameObject textermain = GameObject.FindWithTag("texterer");
-		if (textermain!=null) { txt = textermain.GetComponent ("texter") as texter; }
+		if (textermain!=null) { txt = textermain.GetComponent<texter>(); }
 		GameObject zmaker = GameObject.FindWithTag("zpack");
-		if (zmaker!=null) { zpk = zmaker.GetComponent ("zombiepack") as zombiepack; }
+		if (zmaker!=null) { zpk = zmaker.GetComponent<zombiepack>(); }
 		GameObject gcontr = GameObject.FindWithTag("gcont");
-		if (gcontr!=null) { gct = gcontr.GetComponent ("gamecontroll") as gamecontroll; }
+		if (gcontr!=null) { gct = gcontr.GetComponent<gamecontroll>(); }
 		GameObject zswob = GameObject.FindWithTag("zswitch");
-		if (zswob!=null) { zsw = zswob.GetComponent ("zombieswitches") as zombieswitches; }
+		if (zswob!=null) { zsw = zswob.GetComponent<zombieswitches>(); }
 		// The shop component sits on the same "gcont" object as gamecontroll, so the same tag is
 		// searched twice.
 		GameObject shopps = GameObject.FindWithTag("gcont");
-		if (shopps!=null) { shp = shopps.GetComponent ("shop") as shop; }
+		if (shopps!=null) { shp = shopps.GetComponent<shop>(); }
 		GameObject curtainz = GameObject.FindWithTag("curtains");
-		if (curtainz!=null) { cu1 = curtainz.GetComponent ("curtain1") as curtain1; }
+		if (curtainz!=null) { cu1 = curtainz.GetComponent<curtain1>(); }
 		GameObject zombiehealth = GameObject.FindWithTag("zombiehealth");
-		if (zombiehealth!=null) { zmb = zombiehealth.GetComponent ("zombiebar") as zombiebar; }
+		if (zombiehealth!=null) { zmb = zombiehealth.GetComponent<zombiebar>(); }
 		
 		if (specialon==1) {
 			shp.switchonspecials();

@@ -29,9 +29,9 @@ public class levelbox2 : MonoBehaviour
 		//---FINDERS---
 		
 		GameObject zmaker = GameObject.FindWithTag("zpack");
-		if (zmaker!=null) { zpk = zmaker.GetComponent ("zombiepack") as zombiepack; }
+		if (zmaker!=null) { zpk = zmaker.GetComponent<zombiepack>(); }
 		GameObject lvn = GameObject.FindWithTag("l1");
-		if (lvn!=null) { ln = lvn.GetComponent ("levelnew") as levelnew; }
+		if (lvn!=null) { ln = lvn.GetComponent<levelnew>(); }
 		//-----
 		
 		timeleft -= Time.deltaTime;

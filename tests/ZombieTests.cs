@@ -147,7 +147,7 @@ touch u uppercutleft");
         var h = Play.Run(scene + "\nwait 0.1" + hits + hits);
         int Count(int n)
         {
-            var c = h.scene["z" + n].GetComponent("zombiescript" + n);
+            var c = h.scene["z" + n].GetComponent(typeof(zombiescript).Assembly.GetType("zombiescript" + n));
             return (int)c.GetType().GetField("count").GetValue(c);
         }
         Assert.Equal(new[] { 2, 2, 1, 1 }, family.Select(Count));

@@ -92,13 +92,6 @@ namespace UnityEngine
             return null;
         }
 
-        public Component GetComponent(string type)
-        {
-            foreach (Component c in components)
-                if (c.GetType().Name == type && !c.destroyed) return c;
-            return null;
-        }
-
         public IEnumerable<Component> GetComponents() { return components.ToArray(); }
 
         /// <summary>As in Unity: the first active object with that tag, else null.</summary>
@@ -123,7 +116,6 @@ namespace UnityEngine
         internal bool awoken, started;
 
         public T GetComponent<T>() { return gameObject.GetComponent<T>(); }
-        public Component GetComponent(string type) { return gameObject.GetComponent(type); }
 
         // A copy for Instantiate: field values copied, as Unity does; it wakes and starts anew.
         internal virtual Component CloneFor()
