@@ -44,21 +44,21 @@ public class levelnew2 : MonoBehaviour
 
 		// References are re-found by tag every frame because the pack, boxer and level objects are
 		// destroyed and recreated between rounds.
-		GameObject sprouter = GameObject.FindWithTag ("zpack");
-		if (sprouter != null) 
+		GameObject zpackObject = GameObject.FindWithTag ("zpack");
+		if (zpackObject != null) 
 		{
-			zpk = sprouter.GetComponent <zombiepack>();
+			zpk = zpackObject.GetComponent <zombiepack>();
 		}
 	
-		GameObject stater = GameObject.FindWithTag ("boxerlr");
-		if (stater != null) 
+		GameObject boxerlrObject = GameObject.FindWithTag ("boxerlr");
+		if (boxerlrObject != null) 
 		{
-			blr = stater.GetComponent <boxerleftright>();
+			blr = boxerlrObject.GetComponent <boxerleftright>();
 		}
-		GameObject drone = GameObject.FindWithTag ("lc");
-		if (drone != null) 
+		GameObject lcObject = GameObject.FindWithTag ("lc");
+		if (lcObject != null) 
 		{
-			lvc = drone.GetComponent <levelcheck>();
+			lvc = lcObject.GetComponent <levelcheck>();
 		}
 
 

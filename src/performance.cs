@@ -45,10 +45,10 @@ public class performance : MonoBehaviour
 	void Update () 
 	{
 		// Re-found by tag each frame, but getnumber reads kills from levelvalues instead.
-		GameObject drone = GameObject.FindWithTag ("lc");
-		if (drone != null) 
+		GameObject lcObject = GameObject.FindWithTag ("lc");
+		if (lcObject != null) 
 		{
-			lvc = drone.GetComponent <levelcheck>();
+			lvc = lcObject.GetComponent <levelcheck>();
 		}
 
 		timeleft -= Time.deltaTime;

@@ -74,15 +74,15 @@ public class playerboxer : MonoBehaviour
 	/// </summary>
 	void Update () 
 	{
-		GameObject sprouter = GameObject.FindWithTag ("sbutton");
-		if (sprouter != null) 
+		GameObject sbuttonObject = GameObject.FindWithTag ("sbutton");
+		if (sbuttonObject != null) 
 		{
-			bsp = sprouter.GetComponent <buttonsspecials>();
+			bsp = sbuttonObject.GetComponent <buttonsspecials>();
 		}
-		GameObject drone = GameObject.FindWithTag ("lc");
-		if (drone != null) 
+		GameObject lcObject = GameObject.FindWithTag ("lc");
+		if (lcObject != null) 
 		{
-			ln = drone.GetComponent <levelcheck>();
+			ln = lcObject.GetComponent <levelcheck>();
 		}
 
 		punchthrowntime -= Time.deltaTime;

@@ -21,15 +21,15 @@ public class playercontroller : MonoBehaviour
 	void Update () 
 	{
 
-		GameObject sprouter = GameObject.FindWithTag ("boxer");
-		if (sprouter != null) 
+		GameObject boxerObject = GameObject.FindWithTag ("boxer");
+		if (boxerObject != null) 
 		{
-			pbr = sprouter.GetComponent <playerboxer>();
+			pbr = boxerObject.GetComponent <playerboxer>();
 		}
-		GameObject controller = GameObject.FindWithTag ("boxerlr");
-		if (controller != null) 
+		GameObject boxerlrObject = GameObject.FindWithTag ("boxerlr");
+		if (boxerlrObject != null) 
 		{
-			blr = controller.GetComponent <boxerleftright>();
+			blr = boxerlrObject.GetComponent <boxerleftright>();
 		}
 
 	}

@@ -72,16 +72,16 @@ public class prizemachine : MonoBehaviour
 	void Update () 
 	{
 
-		GameObject sprouter = GameObject.FindWithTag ("l1");
-		if (sprouter != null) 
+		GameObject l1Object = GameObject.FindWithTag ("l1");
+		if (l1Object != null) 
 		{
-			ln = sprouter.GetComponent <levelnew>();
+			ln = l1Object.GetComponent <levelnew>();
 		}
 
-		GameObject sprouter1 = GameObject.FindWithTag ("sbutton");
-		if (sprouter1 != null) 
+		GameObject sbuttonObject = GameObject.FindWithTag ("sbutton");
+		if (sbuttonObject != null) 
 		{
-			bsp = sprouter1.GetComponent <buttonsspecials>();
+			bsp = sbuttonObject.GetComponent <buttonsspecials>();
 		}
 	
 		timeleft -= Time.deltaTime;

@@ -25,9 +25,9 @@ public GameObject thank;
     {
 		// ln is taken from the object tagged "l1". That object has to exist before the 20 second
 		// point, or the call to ln fails.
-		var textfind = GameObject.FindWithTag("l1");
-        if(textfind != null){
-            ln = textfind.GetComponent<levelnew>();
+		var l1Object = GameObject.FindWithTag("l1");
+        if(l1Object != null){
+            ln = l1Object.GetComponent<levelnew>();
 		}
 
 		timeleft -= Time.deltaTime;

@@ -21,11 +21,11 @@ public class zombiescript2 : MonoBehaviour {
  }
 
  void Update () {
- GameObject A = GameObject.FindWithTag("zombox");
- if(A != null) {zbx = A.GetComponent<zbox>();}
+ GameObject zbxObject = GameObject.FindWithTag("zombox");
+ if(zbxObject != null) {zbx = zbxObject.GetComponent<zbox>();}
 
- GameObject B = GameObject.FindWithTag("lc");
- if(B != null) {ln = B.GetComponent<levelcheck>();}
+ GameObject lcObject = GameObject.FindWithTag("lc");
+ if(lcObject != null) {ln = lcObject.GetComponent<levelcheck>();}
 
  timeleft -= Time.deltaTime;
  if (timeleft < 2f && timeleft > 1f) {zombie.SetActive (false);}

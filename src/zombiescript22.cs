@@ -21,11 +21,11 @@ public class zombiescript22 : MonoBehaviour {
  }
 
  void Update () {
- GameObject A = GameObject.FindWithTag("zombox2");
- if(A != null) {zbx = A.GetComponent<zbox2>();}
+ GameObject zbxObject = GameObject.FindWithTag("zombox2");
+ if(zbxObject != null) {zbx = zbxObject.GetComponent<zbox2>();}
 
- GameObject B = GameObject.FindWithTag("lc");
- if(B != null) {ln = B.GetComponent<levelcheck>();}
+ GameObject lcObject = GameObject.FindWithTag("lc");
+ if(lcObject != null) {ln = lcObject.GetComponent<levelcheck>();}
 
  timeleft -= Time.deltaTime;
  // Reached only after a kill sets timeleft: from 5 it hides about 3 s later.

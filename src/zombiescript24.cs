@@ -21,11 +21,11 @@ public class zombiescript24 : MonoBehaviour {
  }
 
  void Update () {
- GameObject A = GameObject.FindWithTag("zombox4");
- if(A != null) {zbx = A.GetComponent<zbox4>();}
+ GameObject zbxObject = GameObject.FindWithTag("zombox4");
+ if(zbxObject != null) {zbx = zbxObject.GetComponent<zbox4>();}
 
- GameObject B = GameObject.FindWithTag("lc");
- if(B != null) {ln = B.GetComponent<levelcheck>();}
+ GameObject lcObject = GameObject.FindWithTag("lc");
+ if(lcObject != null) {ln = lcObject.GetComponent<levelcheck>();}
 
  timeleft -= Time.deltaTime;
  // Reached only after a kill sets timeleft: from 5 it hides about 3 s later.

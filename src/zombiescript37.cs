@@ -47,10 +47,10 @@ Animator anim;
         {
             zbx = found.GetComponent<zbox17>();
         }
-        GameObject lo = GameObject.FindWithTag("lc");
-        if (lo != null)
+        GameObject lcObject = GameObject.FindWithTag("lc");
+        if (lcObject != null)
         {
-            ln = lo.GetComponent<levelcheck>();
+            ln = lcObject.GetComponent<levelcheck>();
         }
 
         timeleft -= Time.deltaTime;
