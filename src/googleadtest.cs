@@ -31,7 +31,7 @@ public class googleadtest : MonoBehaviour
 
 public class googleadtest2 : MonoBehaviour
 {
-    private BannerView bv;
+    private BannerView bannerView;
 
     // Start is called before the first frame update
     void Start()
@@ -49,13 +49,13 @@ public class googleadtest2 : MonoBehaviour
         .AddTestDevice("YOUR_TEST_DEVICE_ID")
         .Build();
         // Stored in a field so OnDestroy can destroy this banner.
-        bv = new BannerView(AdUnitId, AdSize.SmartBanner, AdPosition.Top);
-        bv.LoadAd(request);
+        bannerView = new BannerView(AdUnitId, AdSize.SmartBanner, AdPosition.Top);
+        bannerView.LoadAd(request);
     }
 
     void OnDestroy()
     {
-        bv.Destroy();
+        bannerView.Destroy();
     }
 
     // Update is called once per frame
