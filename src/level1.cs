@@ -759,7 +759,6 @@ public class level1 : MonoBehaviour
 					toh.countoff();
 					boxercount = 0;
 					zmb.restart();
-					boxercount = 0;
 				}
 	}
 	

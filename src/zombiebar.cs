@@ -45,7 +45,7 @@ public int count;
 
 		// bang stays visible while bangtime is at or above zero. Setting bangtime to 0.5 shows it
 		// for about half a second, then it hides on its own.
-		bangtime -= Time.deltaTime * 1f;
+		bangtime -= Time.deltaTime;
 		if (bangtime >= 0) {bang.SetActive (true);}
 		if (bangtime < 0) {bang.SetActive (false);}
 		

@@ -64,7 +64,7 @@ public int levelcount;
 	
     {
     // timeleft goes negative once it runs out and stays negative until coffinstop resets it.
-    timeleft -= Time.deltaTime * 1f;
+    timeleft -= Time.deltaTime;
 
     // The effect is switched on only during the first second after the timer runs out, from 0 to
     // -1. A levelcount outside 1 to 6 only hides the clock.
