@@ -221,12 +221,10 @@ public class gamecontroll : MonoBehaviour
             ani = intros.GetComponent<introanim>();
         }
 
-        // This is the same "intro" tag as above, read a second time for a different component on
-        // that object.
-        GameObject intros2 = GameObject.FindWithTag("intro");
-        if (intros2 != null)
+        // The intro title sits on the same "intro" object as the intro animation.
+        if (intros != null)
         {
-            bgt = intros2.GetComponent<begintitle>();
+            bgt = intros.GetComponent<begintitle>();
         }
 
         GameObject enr = GameObject.FindWithTag("healthbar");

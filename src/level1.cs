@@ -131,10 +131,8 @@ public class level1 : MonoBehaviour
 		if (gcontr!=null) { gct = gcontr.GetComponent<gamecontroll>(); }
 		GameObject zswob = GameObject.FindWithTag("zswitch");
 		if (zswob!=null) { zsw = zswob.GetComponent<zombieswitches>(); }
-		// The shop component sits on the same "gcont" object as gamecontroll, so the same tag is
-		// searched twice.
-		GameObject shopps = GameObject.FindWithTag("gcont");
-		if (shopps!=null) { shp = shopps.GetComponent<shop>(); }
+		// The shop component sits on the same "gcont" object as gamecontroll.
+		if (gcontr!=null) { shp = gcontr.GetComponent<shop>(); }
 		GameObject curtainz = GameObject.FindWithTag("curtains");
 		if (curtainz!=null) { cu1 = curtainz.GetComponent<curtain1>(); }
 		GameObject zombiehealth = GameObject.FindWithTag("zombiehealth");
